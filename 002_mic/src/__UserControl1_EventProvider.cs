@@ -1,0 +1,86 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+namespace mic
+{
+	#region Event interface __UserControl1_EventProvider
+	/// <summary>
+	///This class supports the event infrastructure and is not intended to be used directly from your code.
+	///Supports the connectionpoint infrastructure for the __UserControl1_Event interface
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	internal sealed partial class __UserControl1_EventProvider : __UserControl1_Event, IDisposable
+	{
+#region IConnectionPointContainer member variables
+
+        /// <summary>
+        ///IConnectionPointContainer object that we retrieved our IConnectionPoint from
+        /// </summary>
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        ///List of the event sink helpers attached to the connection point
+        /// </summary>
+        private ArrayList m_aEventSinkHelpers; // List<EventSinkHelper>
+
+        /// <summary>
+        ///Encapsulated COM connectionpoint that this class manages connections for
+        /// </summary>
+        private IConnectionPoint m_ConnectionPoint;
+
+#endregion
+
+        /// <summary>
+        ///ThisInitialization is called from the constructor after the IConnectionPointContainer object
+        ///has been appropriately set during construction. In this method, we get the IConnectionPoint
+        ///interface and construct our EventSinkHelperList object;
+        /// </summary>
+        private void  Init()
+		{
+            IConnectionPoint pConnectionPoint = null;
+
+            // This identifier must match the event interface the control advertises, or the lookup
+            // below finds no connection point.
+            Guid eventInterfaceId = new Guid(new byte[] {
+                           /* 28C17128-C982-4788-8C6B-C8F40A3C3585 */
+                        0x28, 0x71, 0xc1, 0x28,
+                        0x82, 0xc9,
+                        0x88, 0x47,
+                        0x8c, 0x6b,
+                        0xc8, 0xf4, 0x0a, 0x3c, 0x35, 0x85 });
+            // If the container has no connection point for this interface, the failed HRESULT
+            // surfaces as a COM exception, and m_ConnectionPoint stays unset.
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pConnectionPoint);
+			m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+
+            // The list starts empty and holds one helper per attached sink.
+            m_aEventSinkHelpers = new ArrayList();
+		}
+
+        /// <summary>
+        ///Constructor for __UserControl1_EventProvider. The pubObjWithCPC argument is a managed object that
+        ///implements the IConnectionPointContainer interface.
+        /// </summary>
+        /// <param name="pubObjWithCPC">Object implementing IConnectionPointContainer interface</param>
+        public __UserControl1_EventProvider (object pubObjWithCPC)
+		{
+            // Init reads this field, so it must be set before Init runs. An object that does not
+            // implement IConnectionPointContainer fails here with InvalidCastException.
+            m_ConnectionPointContainer = (IConnectionPointContainer)pubObjWithCPC;
+        }
+
+#region IDisposable Members
+
+		public void Dispose()
+		{
+			Finalize();
+			// Cleanup has already run, so the finalizer is skipped so that it does not run a
+			// second time.
+			GC.SuppressFinalize(this);
+		}
+#endregion
+    }
+#endregion
+}
