@@ -125,4 +125,14 @@ namespace Axmic {
             }
         }
     }
+    
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AxUserControl1EventMulticaster : mic.__UserControl1 {
+        
+        private AxUserControl1 parent;
+        
+        public AxUserControl1EventMulticaster(AxUserControl1 parent) {
+            this.parent = parent;
+        }
+    }
 }

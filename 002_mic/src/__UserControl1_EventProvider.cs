@@ -60,6 +60,23 @@ namespace mic
 		}
 
         /// <summary>
+        ///Cleanup mirror of Init: unadvises every event sink helper from the connection point and
+        ///releases it. Nothing to do when no connection point was found.
+        /// </summary>
+        private void Finalize()
+		{
+            lock (this)
+            {
+                if (m_ConnectionPoint == null)
+                    return;
+                foreach (__UserControl1_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
+		}
+
+        /// <summary>
         ///Constructor for __UserControl1_EventProvider. The pubObjWithCPC argument is a managed object that
         ///implements the IConnectionPointContainer interface.
         /// </summary>
@@ -69,6 +86,7 @@ namespace mic
             // Init reads this field, so it must be set before Init runs. An object that does not
             // implement IConnectionPointContainer fails here with InvalidCastException.
             m_ConnectionPointContainer = (IConnectionPointContainer)pubObjWithCPC;
+            Init();
         }
 
 #region IDisposable Members
