@@ -39,21 +39,12 @@ namespace mic
         /// </summary>
         private void  Init()
 		{
-            IConnectionPoint pConnectionPoint = null;
-
             // This identifier must match the event interface the control advertises, or the lookup
             // below finds no connection point.
-            Guid eventInterfaceId = new Guid(new byte[] {
-                           /* 28C17128-C982-4788-8C6B-C8F40A3C3585 */
-                        0x28, 0x71, 0xc1, 0x28,
-                        0x82, 0xc9,
-                        0x88, 0x47,
-                        0x8c, 0x6b,
-                        0xc8, 0xf4, 0x0a, 0x3c, 0x35, 0x85 });
+            Guid eventInterfaceId = typeof(__UserControl1).GUID;
             // If the container has no connection point for this interface, the failed HRESULT
             // surfaces as a COM exception, and m_ConnectionPoint stays unset.
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
 
             // The list starts empty and holds one helper per attached sink.
             m_aEventSinkHelpers = new ArrayList();
